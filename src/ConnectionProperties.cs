@@ -20,9 +20,6 @@ namespace SpeedyReport
 		// Pooling Properties
 
 
-		[Description("OLE DB Service")]
-		[Category("Pooling")]
-		[DefaultValue(EOLEDBService.Default)]
 		private EOLEDBService _eOLEDBService;
 		#endregion
 
@@ -75,6 +72,9 @@ namespace SpeedyReport
 
 		// EOLEDB Service
 
+		[Description("OLE DB Service")]
+		[Category("Pooling")]
+		[DefaultValue(EOLEDBService.Default)]
 		public EOLEDBService OLEDBService
 		{
 			get { return (_eOLEDBService); }
