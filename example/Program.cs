@@ -30,7 +30,7 @@ namespace SpeedyReport.Example
 			DataGridView parameters = Grid("Show ParameterName PromptText DefaultValue InfoText ParameterType", "Show");
 			DataGridView outputFormats = Grid("Activate Name", "Activate");
 
-			// Bound before they join the form, which is when a grid reads its table.
+			// Bound before they join the form: under Mono, a grid bound on a form shows stray blank rows.
 			appSetting.SetupDatatableQueryList(queryList);
 			appSetting.SetupDataSetdsQSNameOrders(nameOrders);
 			appSetting.SetupDataSetdsQSConditions(conditions, new DataGridViewButtonColumn());

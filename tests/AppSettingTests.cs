@@ -39,7 +39,7 @@ namespace SpeedyReport.Tests
 		}
 
 		/// <summary>
-		/// Puts the bound grids on the form and shows it, which is when a grid reads its table.
+		/// Puts the bound grids on the form and shows it; under Mono, a grid bound on a form shows stray blank rows.
 		/// </summary>
 		private void Show(params DataGridView[] grids)
 		{
