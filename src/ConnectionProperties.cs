@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using SpeedyReport;
 
 namespace SpeedyReport
 {
@@ -77,7 +76,7 @@ namespace SpeedyReport
 		[DefaultValue(EOLEDBService.Default)]
 		public EOLEDBService OLEDBService
 		{
-			get { return (_eOLEDBService); }
+			get { return _eOLEDBService; }
 			set { _eOLEDBService = value; }
 		}
 
