@@ -277,7 +277,7 @@ public class AppSetting
 	#endregion Databsae Setting
 
 
-	}//End on SetupDataSetAS()
+	}//End on SetupDataSetdsAS()
 
 	/// <summary>
 	/// One string column; each reserved word is its own row.
